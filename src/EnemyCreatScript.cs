@@ -38,6 +38,7 @@ public class EnemyCreatScript : MonoBehaviour
 			{a++;
 				randomfunction();
 				Enem[i] =Instantiate(Enemy,locations[i].position,Quaternion.identity)as GameObject;
+				Enem[i].GetComponent<EnemyGunScript>().player = player;
 			Enem[i].transform.LookAt(look[i]);
 				i++;
 			}
@@ -65,6 +66,7 @@ public class EnemyCreatScript : MonoBehaviour
 				{
 					randomfunction();
 					Enem[k] =Instantiate(Enemy,locations[k].position,Quaternion.identity)as GameObject;
+					Enem[k].GetComponent<EnemyGunScript>().player = player;
 					Enem[k].transform.LookAt(look[k]);
 				}
 					

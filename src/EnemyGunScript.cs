@@ -73,16 +73,28 @@ public class EnemyGunScript : MonoBehaviour {
 	public Transform player;
 	
 	void Start () {
+		if(NormalCamera) fovTemp = NormalCamera.fieldOfView;
 	}
 	
 	void Awake () {
 	}
 	public void SetActive(bool active){
+		Active = active;
+		gameObject.SetActive(active);
 	}
 	#endregion GunMotor
 	void FixedUpdate(){
 	}
 	void Update(){
+		if(NormalCamera) NormalCamera.fieldOfView = Zooming ? ZoomFOVLists[IndexZoom] : fovTemp;
+		// Only a gun with a player to aim at fires by itself.
+		if(Active && !GAMEStates.ispauseActive && player){
+			timefire += Time.deltaTime;
+			if(timefire >= FireRate){
+				timefire = 0;
+				Shoot(transform, player);
+			}
+		}
 	}
 	/// <summary>
 	/// A positive value steps one zoom level up and anything else, zero included, steps one down.
