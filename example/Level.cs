@@ -5,14 +5,12 @@ public static class Level{
 const float UI=-1000;// the UI camera's height: a button at screen (x, y) stands at (x, UI+y)
 static GameObject Go(string name,Transform parent=null,float x=0,float y=0,float z=0,float radius=0,bool on=true){var g=new GameObject(name);g.transform.parent=parent;g.transform.position=new Vector3(x,y,z);
 if(radius>0)g.AddComponent<Collider>().radius=radius;g.SetActive(on);return g;}
-static GameObject Button(string name,Transform parent,float x,float y)=>Go(name,parent,x,UI+y,100,25);
+static GameObject[] Buttons(Transform parent,float x,float top,params string[] names)=>names.Select((n,i)=>Go(n,parent,x,UI+top-60*i,100,25)).ToArray();
 public static void Build(){
 var script=Go("script");var states=script.AddComponent<GAMEStates>();
 states.pausemenu=Go("pausemenu",on:false);states.exitmenu=Go("exitmenu",on:false);
-string[] pause={"resume","restart","menu"},exit={"yes","no"},buttons={"gunchange","zoom","pause","updown","exit","next"};
-for(int i=0;i<3;i++)Button(pause[i],states.pausemenu.transform,650,400-60*i);
-for(int i=0;i<2;i++)Button(exit[i],states.exitmenu.transform,650,200-60*i);
-buttons.Select((n,i)=>Button(n,null,750,440-60*i)).ToArray()[3].AddComponent<SpriteRenderer>();
+Buttons(states.pausemenu.transform,650,400,"resume","restart","menu");Buttons(states.exitmenu.transform,650,200,"yes","no");
+Buttons(null,750,440,"gunchange","zoom","pause","updown","exit","next")[3].AddComponent<SpriteRenderer>();
 var player=Go("Player",radius:1);player.tag="Player";player.transform.localEulerAngles=new Vector3(0,45,0);
 var rays=player.AddComponent<ButtonsRaycasting>();rays.uicam=Go("uicam",y:UI).AddComponent<Camera>();rays.script=script;rays.sprit=new[]{new Sprite(),new Sprite()};
 var main=Go("FPSmain",player.transform).transform;var cam=Go("FPSCamera",main).AddComponent<Camera>();var view=Go("GunView",main).transform;Go("eCamera",main,on:false).AddComponent<Camera>();

@@ -79,7 +79,7 @@ internal static IEnumerable<Collider> Colliders()=>objs.Where(o=>o.activeInHiera
 static void Send(Component c,string m,params object[] a)=>c.GetType().GetMethod(m,BindingFlags.Instance|BindingFlags.Public|BindingFlags.NonPublic)?.Invoke(c,a);
 static void Kill(GameObject o){o.dead=true;o.cs.ForEach(c=>c.dead=true);objs.Remove(o);}
 public static void Frame(){
-if(Application.next!=null){objs.ToList().ForEach(Kill);touching.Clear();Application.loadedLevelName=Application.next;Application.next=null;levels.GetValueOrDefault(Application.loadedLevelName)?.Invoke();}
+if(Application.next!=null){objs.ToList().ForEach(Kill);Application.loadedLevelName=Application.next;Application.next=null;levels.GetValueOrDefault(Application.loadedLevelName)?.Invoke();}
 var cs=objs.Where(o=>o.activeInHierarchy).SelectMany(o=>o.cs).ToList();bool On(Component c)=>!c.dead&&c.gameObject.activeInHierarchy;
 foreach(var c in cs)if(!c.awake&&On(c)){c.awake=true;Send(c,"Awake");}
 foreach(var c in cs)if(!c.started&&On(c)){c.started=true;Send(c,"Start");}
