@@ -27,10 +27,10 @@ public class FPSInputController : MonoBehaviour {
 	void Update () {
 		// On screen touch aim - Android & iPhone
 		Vector2 aim_touch_delta = touchAim.OnDragDirection(true);
-		// localEulerAngles.y is read in the 0 to 360 range, and a drag only aims when both yaw
-		// limits hold.
-		if (G1.localEulerAngles.y <= 100){
-			if(transform.localEulerAngles.y >= 20){
+		// localEulerAngles.y is read in the 0 to 360 range; past a yaw limit, only a drag back
+		// toward it aims.
+		if (G1.localEulerAngles.y <= 100 || aim_touch_delta.x < 0){
+			if(transform.localEulerAngles.y >= 20 || aim_touch_delta.x > 0){
 				// The vertical drag is inverted before scaling, so a delta of (20, 10) at 0.05
 				// becomes (1, -0.5).
 				FPSmotor.Aim( new Vector2( aim_touch_delta.x , -aim_touch_delta.y ) * TouchSensMult );

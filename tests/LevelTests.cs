@@ -46,9 +46,12 @@ public class LevelTests {
 		Level.Run("drag 100 -20");
 		Assert.Equal(new Vector3(1, 50, 0), Player().transform.localEulerAngles);
 		foreach(float yaw in new float[] { 19, 101 }){
+			float back = yaw < 20 ? 100 : -100;
 			Player().transform.localEulerAngles = new Vector3(0, yaw, 0);
-			Level.Run("drag 100 0");
+			Level.Run($"drag {-back} 0");
 			Assert.Equal(yaw, Player().transform.localEulerAngles.y, 3);
+			Level.Run($"drag {back} 0");
+			Assert.Equal(yaw + back * 0.05f, Player().transform.localEulerAngles.y, 3);
 		}
 	}
 
