@@ -22,7 +22,7 @@ public class Look : MonoBehaviour {
 			if (!GAMEStates.issita) {
 				Vector3 contactPoint = transform.position;
 				PlayerHealthScript.playerhealth-=1;
-				GameObject bloodInstance = (GameObject)Instantiate(blood,contactPoint, Quaternion.identity);
+				Instantiate(blood,contactPoint, Quaternion.identity);
 			}
 			// Removed on every player hit, even while sitting.
 			Object.Destroy(gameObject);
