@@ -55,11 +55,8 @@ public class EnemyGunScript : MonoBehaviour {
 	public int AmmoIn= 1; // จำนวนกระสุนของคนนี้ ใช้รวม กับ กระสุนในปืนให้เท่ากับ 31
 	public int AmmoPack=90; // คือจำนวนที่มีทั่วๆไป
 	public int AmmoPackMax=90; // คือจำนวนที่มีทั่วๆไป <=  AmmoPack
-	/// <summary>
-	/// States are stored as plain ints in gunState and compared through casts to this enum.
-	/// </summary>
 	private enum state{running, zooming, shooting , reloading, hide}
-	private int gunState = (int)state.running;
+	private state gunState = state.running;
 	/// Animation ///
 	public string IdlePose = "Idle";
 	public string ShootPose = "Shoot";
@@ -113,22 +110,21 @@ public class EnemyGunScript : MonoBehaviour {
 	/// Reloading can only start from running, so calls made in any other state are ignored.
 	/// </summary>
 	public void Reload(){
-		if(gunState == (int)state.running){
-			gunState =(int)state.reloading;
+		if(gunState == state.running){
+			gunState =state.reloading;
 		}
 	}
 	public void Zoom(){
 		// Each call flips the zoom state, so two calls cancel out.
 		Zooming =! Zooming;
 	}
-	public void Shoot(Transform ass, Transform play){
+	public void Shoot(Transform shooter, Transform target){
 		// The bullet spawns 0.2 units above the gun's position.
-		Vector3 k = new Vector3(0, 0.2f, 0);
-		GameObject g = (GameObject)Instantiate (Bullets, transform.position + k, Quaternion.identity);
+		GameObject g = (GameObject)Instantiate (Bullets, transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
 
 		audio.Play ();
-		// The bullet starts with no rotation, and this turns it to face where play is at the
+		// The bullet starts with no rotation, and this turns it to face where target is at the
 		// moment of firing.
-		g.transform.LookAt(play);
+		g.transform.LookAt(target);
 	}
 }
