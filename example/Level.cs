@@ -30,7 +30,7 @@ case "click":if(Engine.objs.FirstOrDefault(o=>o.name==a[1]) is {} b)Frame(b.tran
 case "drag":Frame(150,240,true,true);Frame(150+float.Parse(a[1]),240+float.Parse(a[2]),true,false);break;
 case "shoot":Frame(450,240,true,true);break;
 case "wait":for(int i=int.Parse(a[1]);i>0;i--)Frame(0,0,false,false);break;}
-var p=GameObject.FindWithTag("Player");var s=$"{Application.loadedLevelName} health {PlayerHealthScript.playerhealth} kills {DeadEnemyCountScritp.deadEnimies}/{DeadEnemyCountScritp.totalEnimies} enemies {GameObject.FindGameObjectsWithTag("Enemy").Length} paused {GAMEStates.ispauseActive} sitting {GAMEStates.issita}";
+var p=GameObject.FindWithTag("Player");var s=$"{Application.loadedLevelName} health {PlayerHealthScript.playerhealth} kills {DeadEnemyCountScritp.deadEnimies}/{DeadEnemyCountScritp.totalEnimies} enemies {GameObject.FindGameObjectsWithTag("Enemy").Length} paused {GAMEStates.ispauseActive} sitting {GAMEStates.issitting}";
 if(!p)return s;var g=p.GetComponent<GunHanddle>();
 return s+$" gun {g.GunIndex} active {g.Guns[g.GunIndex].Active} fov {p.transform.FindChild("FPSmain").FindChild("FPSCamera").GetComponent<Camera>().fieldOfView} yaw {p.transform.localEulerAngles.y:0.##}";}
 public static void Main(){Load();for(string l;(l=Console.ReadLine())!=null;)Console.WriteLine(Run(l));}}

@@ -41,7 +41,7 @@ public class ButtonsRaycasting : MonoBehaviour {
 					if(hit.collider.name=="resume")
 					{
 						
-						script.GetComponent<GAMEStates>().ispause(false);
+						script.GetComponent<GAMEStates>().SetPause(false);
 					}
 					
 					if(hit.collider.name=="restart")
@@ -55,7 +55,7 @@ public class ButtonsRaycasting : MonoBehaviour {
 					if(hit.collider.name=="exit")
 					{
 						
-						script.GetComponent<GAMEStates>().isexit();
+						script.GetComponent<GAMEStates>().ToggleExitMenu();
 					}
 					if(hit.collider.name=="yes")
 					{
@@ -68,7 +68,7 @@ public class ButtonsRaycasting : MonoBehaviour {
 					{
 						AdController.initAdWithSectionId("YOUR_AD_SECTION_ID",AdController.TYPE_DISPLAY);
 						AdController.loadAd();
-						script.GetComponent<GAMEStates>().isexit();
+						script.GetComponent<GAMEStates>().ToggleExitMenu();
 						
 					}
 					if(hit.collider.name=="menu")
@@ -99,7 +99,7 @@ public class ButtonsRaycasting : MonoBehaviour {
 					if(hit.collider.name=="pause")
 					{
 						
-						script.GetComponent<GAMEStates>().ispause(true);
+						script.GetComponent<GAMEStates>().SetPause(true);
 					}
 					
 					// The GunView's active state decides the direction: active means switching to
@@ -107,7 +107,7 @@ public class ButtonsRaycasting : MonoBehaviour {
 					// entries.
 					if(hit.collider.name=="updown"){
 						
-						script.GetComponent<GAMEStates>().issit();
+						script.GetComponent<GAMEStates>().ToggleSit();
 						if(transform.FindChild("FPSmain").FindChild("GunView").gameObject.activeSelf)
 						{
 							hit.collider.gameObject.GetComponent<SpriteRenderer>().sprite=sprit[1];

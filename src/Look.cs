@@ -19,7 +19,7 @@ public class Look : MonoBehaviour {
 
 	void OnCollisionEnter(Collision other) {
 		if (other.collider.tag == "Player") {
-			if (!GAMEStates.issita) {
+			if (!GAMEStates.issitting) {
 				Vector3 contactPoint = transform.position;
 				PlayerHealthScript.playerhealth-=1;
 				Instantiate(blood,contactPoint, Quaternion.identity);
