@@ -10,7 +10,7 @@ public class EnemyCreatScript : MonoBehaviour
 	
 	private Transform locat;
 	
-	private int a=0;
+	private int spawnFrame=0;
 	
 	private int i = 0;
 	/// <summary>
@@ -32,10 +32,10 @@ public class EnemyCreatScript : MonoBehaviour
 		{
 		if(i<locations.Length)	
 		{
-			// An enemy spawns when a is 0. The counter then runs 1 to 200 over unpaused frames, so
+			// An enemy spawns when spawnFrame is 0. The counter then runs 1 to 200 over unpaused frames, so
 			// spawns come 199 frames apart.
-			if(a==0)
-			{a++;
+			if(spawnFrame==0)
+			{spawnFrame++;
 				randomfunction();
 				Enem[i] =Instantiate(Enemy,locations[i].position,Quaternion.identity)as GameObject;
 				Enem[i].GetComponent<EnemyGunScript>().player = player;
@@ -43,10 +43,10 @@ public class EnemyCreatScript : MonoBehaviour
 				i++;
 			}
 			
-			if(a>0)
-			{ a++;
-				if(a==200){
-					a=0;
+			if(spawnFrame>0)
+			{ spawnFrame++;
+				if(spawnFrame==200){
+					spawnFrame=0;
 				
 				}
 				
