@@ -5,12 +5,12 @@ public class ButtonsRaycasting : MonoBehaviour {
 	private RaycastHit hit;
 	public Camera uicam;
 	public GameObject script;
-	Vector3 s;
+	Vector3 pressScale;
 	public Sprite[] sprit;
 	GunHanddle gunHanddle;
 	void Start () {
 	
-		s = new Vector3(0.1f,0.1f,0);
+		pressScale = new Vector3(0.1f,0.1f,0);
 		gunHanddle = GetComponent<GunHanddle> ();
 	}
 	
@@ -25,7 +25,7 @@ public class ButtonsRaycasting : MonoBehaviour {
 				
 				// The scale grows by 0.1 on x and y here and shrinks again below in the same
 				// frame, so by the end of Update the button's size is unchanged.
-				hit.collider.transform.localScale += s;
+				hit.collider.transform.localScale += pressScale;
 					if(hit.collider.name=="gunchange")
 					{
 						
@@ -133,7 +133,7 @@ public class ButtonsRaycasting : MonoBehaviour {
 				if(Input.GetMouseButtonDown(0))
 				{
 				
-				hit.collider.transform.localScale -= s;
+				hit.collider.transform.localScale -= pressScale;
 				
 			}
 			
